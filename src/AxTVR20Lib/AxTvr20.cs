@@ -350,7 +350,7 @@ namespace AxTVR20Lib
         {
             if (ocx == null)
                 throw new AxHost.InvalidActiveXStateException("ReturnMotionGrid", AxHost.ActiveXInvokeKind.MethodInvoke);
-            double Result = (double)ocx.ReturnMotionGrid(camera, index);
+            double Result = ocx.ReturnMotionGrid(camera, index);
 
             return Result;
         }
@@ -468,7 +468,7 @@ namespace AxTVR20Lib
             try
             {
                 this.eventMulticaster = new AxTvr20EventMulticaster(this);
-                this.cookie = new AxHost.ConnectionPointCookie((object)this.ocx, (object)this.eventMulticaster, typeof(TVR20Lib._Tvr20Events));
+                this.cookie = new AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(TVR20Lib._Tvr20Events));
             }
             catch (Exception)
             {
