@@ -31,8 +31,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    _Tvr20Events_EventMsgEventHandler value2 = (_Tvr20Events_EventMsgEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_EventMsgEventHandler>(ref this.eventMsgDelegate, value2, previous);
+                    _Tvr20Events_EventMsgEventHandler updated = (_Tvr20Events_EventMsgEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_EventMsgEventHandler>(ref this.eventMsgDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -43,8 +43,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    _Tvr20Events_EventMsgEventHandler value2 = (_Tvr20Events_EventMsgEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_EventMsgEventHandler>(ref this.eventMsgDelegate, value2, previous);
+                    _Tvr20Events_EventMsgEventHandler updated = (_Tvr20Events_EventMsgEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_EventMsgEventHandler>(ref this.eventMsgDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -58,8 +58,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    _Tvr20Events_AlarmStatusEventHandler value2 = (_Tvr20Events_AlarmStatusEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_AlarmStatusEventHandler>(ref this.alarmStatusDelegate, value2, previous);
+                    _Tvr20Events_AlarmStatusEventHandler updated = (_Tvr20Events_AlarmStatusEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_AlarmStatusEventHandler>(ref this.alarmStatusDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -70,8 +70,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    _Tvr20Events_AlarmStatusEventHandler value2 = (_Tvr20Events_AlarmStatusEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_AlarmStatusEventHandler>(ref this.alarmStatusDelegate, value2, previous);
+                    _Tvr20Events_AlarmStatusEventHandler updated = (_Tvr20Events_AlarmStatusEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_AlarmStatusEventHandler>(ref this.alarmStatusDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -85,8 +85,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    _Tvr20Events_TestCodeEventHandler value2 = (_Tvr20Events_TestCodeEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_TestCodeEventHandler>(ref this.testCodeDelegate, value2, previous);
+                    _Tvr20Events_TestCodeEventHandler updated = (_Tvr20Events_TestCodeEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_TestCodeEventHandler>(ref this.testCodeDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -97,8 +97,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    _Tvr20Events_TestCodeEventHandler value2 = (_Tvr20Events_TestCodeEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_TestCodeEventHandler>(ref this.testCodeDelegate, value2, previous);
+                    _Tvr20Events_TestCodeEventHandler updated = (_Tvr20Events_TestCodeEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_Tvr20Events_TestCodeEventHandler>(ref this.testCodeDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -113,8 +113,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    EventHandler value2 = (EventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.doubleClickDelegate, value2, previous);
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.doubleClickDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -125,8 +125,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    EventHandler value2 = (EventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.doubleClickDelegate, value2, previous);
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.doubleClickDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -140,8 +140,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    EventHandler value2 = (EventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickEventDelegate, value2, previous);
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickEventDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -152,8 +152,8 @@ namespace AxTVR20Lib
                 do
                 {
                     previous = current;
-                    EventHandler value2 = (EventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickEventDelegate, value2, previous);
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.clickEventDelegate, updated, previous);
                 }
                 while ((object)current != (object)previous);
             }
